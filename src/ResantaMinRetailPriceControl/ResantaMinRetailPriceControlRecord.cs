@@ -91,10 +91,7 @@ public class ResantaMinRetailPriceControlRecord(
 				var skuAsString = match.Groups[1].Value;
 				// устанавливаем sku в out-параметр
 
-				sku = long.Parse(skuAsString);
-				// The digit group matches only ASCII digits, but a run of 20 or more digits
-				// overflows long and long.Parse throws instead of returning false.
-				return true;
+				return long.TryParse(skuAsString, out sku);
 			}
 		}
 
