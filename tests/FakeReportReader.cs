@@ -20,6 +20,6 @@ internal class FakeReportReader(string? failingFileName = null) : IResantaMinRet
 		LastFilterFunc = filterFunc;
 		if (fileName == failingFileName)
 			throw new IOException("cannot read " + fileName);
-		return [TestRecords.Create(fileName, sourceFileName: fileName)];
+		return [TestRecords.Create(fileName)];
 	}
 }

@@ -4,8 +4,8 @@ using Common.Define.Services.Resanta.ResantaMinRetailPriceControl;
 
 internal static class TestRecords
 {
-	public static ResantaMinRetailPriceControlRecord Create(string url, DateTime dateTime = default, string sourceFileName = "", string marketPlace = "")
+	public static ResantaMinRetailPriceControlRecord Create(string url, DateTime dateTime = default, string marketPlace = "")
 	{
-		return new ResantaMinRetailPriceControlRecord(sourceFileName, marketPlace, "", "", "", "", url, "", "", "", "", "", dateTime, false);
+		return new ResantaMinRetailPriceControlRecord("", marketPlace, "", "", "", "", url, "", "", "", "", "", dateTime, false);
 	}
 }
