@@ -65,9 +65,9 @@ public class ResantaMinRetailPriceControlRecord(
 	private static readonly Regex[] _urlPatterns =
 	[
 		new Regex(@"-([0-9]{7,})/"),
-			new Regex(@"/([0-9]{7,})/"),
-			new Regex(@"/product/([0-9]{7,})"),
-			new Regex(@"&product_id=([0-9]{7,})")
+		new Regex(@"/([0-9]{7,})/"),
+		new Regex(@"/product/([0-9]{7,})"),
+		new Regex(@"&product_id=([0-9]{7,})")
 	];
 
 	/// <summary>
