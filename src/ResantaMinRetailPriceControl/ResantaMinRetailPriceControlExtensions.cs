@@ -19,7 +19,7 @@ public static class ResantaMinRetailPriceControlExtensions
 	public static IReadOnlyList<ResantaMinRetailPriceControlRecord> LoadFromLocalDatabase<TContext>(this IResantaMinRetailPriceControl me, DateTime startDateTime, DateTime endDateTime, TContext context, System.Func<ResantaMinRetailPriceControlRecord, TContext, bool> whereFunc)
 	{
 		var list = new List<ResantaMinRetailPriceControlRecord>();
-		me.LoadFromLocalDatabase(startDateTime, endDateTime, list, @record => whereFunc(@record, context));
+		me.LoadFromLocalDatabase(startDateTime, endDateTime, list, record => whereFunc(record, context));
 		return list;
 	}
 }
